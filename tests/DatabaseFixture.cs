@@ -26,6 +26,15 @@ namespace Torritix.Services.PHome.Objects.Tests
                 .BuildSessionFactory();
         }
 
+        public void Save(params object[] entities)
+        {
+            using var session = Sessions.OpenSession();
+            using var transaction = session.BeginTransaction();
+            foreach (var entity in entities)
+                session.Save(entity);
+            transaction.Commit();
+        }
+
         public void Dispose() => Sessions.Dispose();
     }
 
