@@ -1,9 +1,9 @@
 using FluentNHibernate.Mapping;
 namespace Torritix.Services.PHome.Objects.Persistable
 {
-    public class SechedulePolicyMap : ClassMap<SchedulePolicy>
+    public class SchedulePolicyMap : ClassMap<SchedulePolicy>
     {
-        public SechedulePolicyMap()
+        public SchedulePolicyMap()
         {
             Id(x => x.PolicyID);
             // The cron text is stored unchecked; nothing here validates its format.
