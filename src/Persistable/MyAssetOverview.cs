@@ -2,8 +2,8 @@ using System;
 namespace Torritix.Services.PHome.Objects.Persistable
 {
     /// <summary>
-    /// Flattened view joining overview fields with group, asset and credential type values. No
-    /// mapping is shown alongside it.
+    /// Flattened view joining overview fields with group, asset and credential type values. It has
+    /// no mapping.
     /// </summary>
     [Serializable]
     public class MyAssetOverview : IPhomeEntity
