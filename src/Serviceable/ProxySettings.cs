@@ -5,15 +5,15 @@ namespace Torritix.Services.PHome.Objects.Serviceable
     [DataContract]
     public class ProxySettings
     {
-        /// <summary>
-        /// Port is kept as a string, so callers must parse and check it themselves.
-        /// </summary>
         [DataMember]
         public virtual string ServerAddress { get; set; }
         [DataMember]
         public virtual string UserName { get; set; }
         [DataMember]
         public virtual string Password { get; set; }
+        /// <summary>
+        /// Port is kept as a string, so callers must parse and check it themselves.
+        /// </summary>
         [DataMember]
         public virtual string PortNumber { get; set; }
         /// <summary>
